@@ -13,7 +13,7 @@ namespace SentMailR  {
 			try
 			{ 
 				//创建一个 MailMessage 对象
-				System.Net.Mail.MailMessage message = new System.Net.Mail.MailMessage(fromwho,towho, cpation , details);
+				using System.Net.Mail.MailMessage message = new System.Net.Mail.MailMessage(fromwho,towho, cpation , details);
 				// An empty array sends the mail without attachments.
 				for(int i=0;i<fujian.Length;i++)
 				{
@@ -25,7 +25,7 @@ namespace SentMailR  {
 					
 				}
 				// Get a Smtpclient object with valid SMTP server. 
-				System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient(server,25);
+				using System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient(server,25);
 				 
 				// With EnableSsl set, SmtpClient upgrades the port 25 connection through STARTTLS.
 				client.EnableSsl = true;
